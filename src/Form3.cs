@@ -218,12 +218,12 @@ namespace the_screen_shot_v_0._1
                     // The picture is always encoded as JPEG, whatever extension the chosen file
                     // name has.
                     PictureBox1.Image.Save(SaveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    Microsoft.VisualBasic.Interaction.MsgBox("تم حفظ الصورة بنجاح", Microsoft.VisualBasic.MsgBoxStyle.Information, null);
                 }
             }
             catch (Exception ex)
             {
                 Exception exception1 = ex;
-                Microsoft.VisualBasic.Interaction.MsgBox("تم حفظ الصورة بنجاح", Microsoft.VisualBasic.MsgBoxStyle.Information, null);
             }
         }
     }
