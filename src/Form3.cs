@@ -198,6 +198,8 @@ namespace the_screen_shot_v_0._1
             // Copies from the screen's own top-left corner to the bitmap's origin, so only the
             // primary screen is captured even when other monitors sit to its left or above.
             pc.CopyFromScreen(bounds.X, bounds.Y, 0, 0, bounds.Size, CopyPixelOperation.SourceCopy);
+            pc.Dispose();
+            PictureBox1.Image?.Dispose();
             PictureBox1.Image = bm;
             // Opacity runs from 0 to 1, so any value of 1 or more makes the form fully opaque
             // again.
@@ -210,7 +212,7 @@ namespace the_screen_shot_v_0._1
             System.Windows.Forms.SaveFileDialog saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             SaveFileDialog1.Title = "save image";
             SaveFileDialog1.FileName = "webmaster";
-            SaveFileDialog1.Filter = "JPEG File| .jpg";
+            SaveFileDialog1.Filter = "JPEG File|*.jpg";
             try
             {
                 if (SaveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -224,6 +226,7 @@ namespace the_screen_shot_v_0._1
             catch (Exception ex)
             {
                 Exception exception1 = ex;
+                Microsoft.VisualBasic.Interaction.MsgBox(exception1.Message, Microsoft.VisualBasic.MsgBoxStyle.Critical, null);
             }
         }
     }

@@ -72,7 +72,7 @@ namespace the_screen_shot_v_0._1
         }
 
         [Fact]
-        public void SaveWritesNothingWithoutAPictureOrOnCancel()
+        public void SaveWithoutAPictureShowsTheErrorAndWritesNothingAsOnCancel()
         {
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             List<string> seen = new List<string>();
@@ -83,6 +83,8 @@ namespace the_screen_shot_v_0._1
                 Timer timer = Answer(form, "Save", seen);
                 ((Button)form.Controls["ElectricButton1"]).PerformClick();
                 timer.Stop();
+                Assert.Contains(seen, title => title != "save image");
+                seen.Clear();
                 ((Button)form.Controls["ElectricButton2"]).PerformClick();
                 timer = Answer(form, "Cancel", seen);
                 ((Button)form.Controls["ElectricButton1"]).PerformClick();
