@@ -209,7 +209,6 @@ namespace the_screen_shot_v_0._1
         //ÍÝÙ ÇáÕæÑÉ
         private void ElectricButton1_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.SaveFileDialog saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             SaveFileDialog1.Title = "save image";
             SaveFileDialog1.FileName = "webmaster";
             SaveFileDialog1.Filter = "JPEG File|*.jpg";
@@ -225,8 +224,7 @@ namespace the_screen_shot_v_0._1
             }
             catch (Exception ex)
             {
-                Exception exception1 = ex;
-                Microsoft.VisualBasic.Interaction.MsgBox(exception1.Message, Microsoft.VisualBasic.MsgBoxStyle.Critical, null);
+                Microsoft.VisualBasic.Interaction.MsgBox(ex.Message, Microsoft.VisualBasic.MsgBoxStyle.Critical, null);
             }
         }
     }
