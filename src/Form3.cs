@@ -20,7 +20,7 @@ namespace the_screen_shot_v_0._1
         public Form3()
         {
             // Keeps the capture time, which is set again on each shot.
-            timp = new System.DateTime();
+            shotTime = new System.DateTime();
             InitializeComponent();
         }
 
@@ -179,7 +179,7 @@ namespace the_screen_shot_v_0._1
                 _SaveFileDialog1 = value;
             }
         }
-        DateTime timp;
+        DateTime shotTime;
         
         //ÕäÚ ÇáÕæÑÉ
         private void ElectricButton2_Click(object sender, EventArgs e)
@@ -188,7 +188,7 @@ namespace the_screen_shot_v_0._1
             // captured picture.
             this.Opacity = 0;
             this.ShowInTaskbar = false;
-            timp = Microsoft.VisualBasic.DateAndTime.Now;
+            shotTime = Microsoft.VisualBasic.DateAndTime.Now;
             Rectangle bounds = Screen.PrimaryScreen.Bounds;
             Graphics pc;
             // The bitmap matches the primary screen's pixel size, so the copy below fills it
